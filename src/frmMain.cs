@@ -56,7 +56,7 @@ namespace QandAi
         /// </summary>
         private ctr_gme_act ctr_gme_act = null;
 
-        private ctr_qst ctr_qst = null;
+        private ctr_gme ctr_qst = null;
         /// <summary>
         /// Reassigned for every row while the table is built, so after a display this refers only
         /// to the last row's action control.
@@ -519,7 +519,7 @@ namespace QandAi
 
             if (dt.Rows.Count > 0)
             {
-                ctr_qst = new ctr_qst();
+                ctr_qst = new ctr_gme();
                 ctr_qst.Dock = DockStyle.Fill;
                 // One extra row for the header, as in the game table.
                 ctr_qst.RowCount = dt.Rows.Count + 1;
@@ -609,7 +609,7 @@ namespace QandAi
 
             if (questions.Count > 0)
             {
-                ctr_qst = new ctr_qst();
+                ctr_qst = new ctr_gme();
                 ctr_qst.Dock = DockStyle.Fill;
                 ctr_qst.RowCount = questions.Count + 1;
 

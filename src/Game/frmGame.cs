@@ -380,9 +380,9 @@ namespace QandAi.Game
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmGame));
             this.grb_gme_add = new System.Windows.Forms.GroupBox();
             this.pnl_gme = new System.Windows.Forms.Panel();
-            this.btn_save = new QandAi.Game.ctr_btn();
-            this.btn_save_add_qst = new QandAi.Game.ctr_btn();
-            this.btn_cancel = new QandAi.Game.ctr_btn();
+            this.btn_save = new QandAi.ctr_btn();
+            this.btn_save_add_qst = new QandAi.ctr_btn();
+            this.btn_cancel = new QandAi.ctr_btn();
             this.tblLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
             this.lbl_timelimit = new System.Windows.Forms.Label();
             this.lbl_pointslimit = new System.Windows.Forms.Label();
@@ -1043,19 +1043,19 @@ namespace QandAi.Game
         /// <summary>
         /// The 'Save' button on the 'Add/Edit Game' page.
         /// </summary>
-        private QandAi.Game.ctr_btn btn_save;
+        private QandAi.ctr_btn btn_save;
 
 
         /// <summary>
         /// The 'Cancel' button on the 'Add/Edit Game' page.
         /// </summary>
-        private QandAi.Game.ctr_btn btn_cancel;
+        private QandAi.ctr_btn btn_cancel;
 
 
         /// <summary>
         /// The 'Save and Add Questions' button on the 'Add/Edit Game' page.
         /// </summary>
-        public QandAi.Game.ctr_btn btn_save_add_qst;
+        public QandAi.ctr_btn btn_save_add_qst;
 
 
         #endregion
