@@ -98,7 +98,7 @@ namespace QandAi.Operations
                 {
                     dt_qst.Rows.Clear();
                 }
-                dt_qst = GetDataTable("SELECT * FROM questions WHERE game_id IN (" + qst_gme_ids + ")");
+                dt_qst = qst_gme_ids == "" ? new DataTable() : GetDataTable("SELECT * FROM questions WHERE game_id IN (" + qst_gme_ids + ")");
                 return true;
             }
             catch (Exception ex)
@@ -131,7 +131,7 @@ namespace QandAi.Operations
                 {
                     dt_opt.Rows.Clear();
                 }
-                dt_opt = GetDataTable("SELECT * FROM question_options WHERE question_id IN (" + opt_qst_ids + ")");
+                dt_opt = opt_qst_ids == "" ? new DataTable() : GetDataTable("SELECT * FROM question_options WHERE question_id IN (" + opt_qst_ids + ")");
                 return true;
             }
             catch (Exception ex)
@@ -476,7 +476,7 @@ namespace QandAi.Operations
 
         public bool OpenConnection()
         {
-            string str_cnn = "SERVER=quizdb.example; " + "DATABASE=quiz_db; " + "UID=quiz_user; " + "PASSWORD=<db-password>;";
+            string str_cnn = System.Configuration.ConfigurationManager.ConnectionStrings["quiz_db"].ConnectionString;
             objSqlConnection = new MySqlConnection(str_cnn);
             try
             {
