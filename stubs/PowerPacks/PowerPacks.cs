@@ -17,6 +17,8 @@ namespace Microsoft.VisualBasic.PowerPacks
         public string Name { get; set; }
 
         internal abstract void Draw(Graphics graphics);
+
+        internal abstract void Scale(SizeF factor);
     }
 
     /// <summary>
@@ -36,6 +38,14 @@ namespace Microsoft.VisualBasic.PowerPacks
                 graphics.DrawLine(pen, X1, Y1, X2, Y2);
             }
         }
+
+        internal override void Scale(SizeF factor)
+        {
+            X1 = (int)(X1 * factor.Width);
+            X2 = (int)(X2 * factor.Width);
+            Y1 = (int)(Y1 * factor.Height);
+            Y2 = (int)(Y2 * factor.Height);
+        }
     }
 
     /// <summary>
@@ -44,6 +54,18 @@ namespace Microsoft.VisualBasic.PowerPacks
     public class ShapeContainer : Control
     {
         public List<Shape> Shapes { get; } = new List<Shape>();
+
+        /// <summary>
+        /// The shapes grow with the container when the form scales to its font.
+        /// </summary>
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+        {
+            base.ScaleControl(factor, specified);
+            foreach (Shape shape in Shapes)
+            {
+                shape.Scale(factor);
+            }
+        }
 
         protected override void OnPaint(PaintEventArgs e)
         {
