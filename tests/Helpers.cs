@@ -212,6 +212,26 @@ namespace QandAi.Tests
         }
 
         /// <summary>
+        /// Edits the next poll question into "Capital of Italy" with these options, and returns the
+        /// options that the dialog showed first, a ticked one with a *.
+        /// </summary>
+        protected Func<string> EditPoll(params string[] options)
+        {
+            string shown = "";
+            When("Edit Question", form =>
+            {
+                TableLayoutPanel table = Get<TableLayoutPanel>(form, "tblLayoutPanel_opt");
+                for (int i = 0; i < 6 && table.GetControlFromPosition(2, i).Text != ""; i++)
+                {
+                    shown += (i > 0 ? " " : "") + (((CheckBox)table.GetControlFromPosition(1, i)).Checked ? "*" : "") + table.GetControlFromPosition(2, i).Text;
+                }
+                FillPoll(form, "Capital of Italy", options);
+                Press(form, "btn_save");
+            });
+            return () => shown;
+        }
+
+        /// <summary>
         /// The texts of a games or questions table, row by row, without its header.
         /// </summary>
         protected static List<string> Rows(Panel panel)

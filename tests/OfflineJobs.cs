@@ -151,16 +151,9 @@ namespace QandAi.Tests
             Click(main, "llbl_qst_add_LinkClicked", "1");
             Assert.Equal(new[] { "1|Two plus two|5|0|1|Q1A", "2|Capital of France|5|0|2|Q2-6A" }, Rows(Get<Panel>(main, "pnl_qst")));
 
-            string shown = null;
-            When("Edit Question", form =>
-            {
-                TableLayoutPanel table = Get<TableLayoutPanel>(form, "tblLayoutPanel_opt");
-                shown = table.GetControlFromPosition(2, 0).Text + ((CheckBox)table.GetControlFromPosition(1, 0)).Checked + table.GetControlFromPosition(2, 1).Text;
-                FillPoll(form, "Capital of Italy", "Paris", "*Rome", "Milan");
-                Press(form, "btn_save");
-            });
+            Func<string> shown = EditPoll("Paris", "*Rome", "Milan");
             Click(main, "llbl_edt_LinkClicked", "2");
-            Assert.Equal("ParisTrueLondon", shown);
+            Assert.Equal("*Paris London", shown());
             List<Option> options = new XmlOperations().GetOptionsOffline("1", "2");
             Assert.Equal(new[] { "1 Paris no", "2 Rome yes", "3 Milan no" }, options.ConvertAll(o => o.option_id + " " + o.title + " " + o.is_correct));
 

@@ -106,16 +106,9 @@ namespace QandAi.Tests
 
             DataTable questions = Op(main).GetQuestions(game);
             string poll = questions.Rows[1]["question_id"].ToString();
-            string shown = null;
-            When("Edit Question", form =>
-            {
-                TableLayoutPanel table = Get<TableLayoutPanel>(form, "tblLayoutPanel_opt");
-                shown = table.GetControlFromPosition(2, 0).Text + ((CheckBox)table.GetControlFromPosition(1, 0)).Checked + table.GetControlFromPosition(2, 1).Text;
-                FillPoll(form, "Capital of Italy", "Paris", "*Rome", "Milan");
-                Press(form, "btn_save");
-            });
+            Func<string> shown = EditPoll("Paris", "*Rome", "Milan");
             Click(main, "llbl_edt_LinkClicked", poll);
-            Assert.Equal("ParisTrueLondon", shown);
+            Assert.Equal("*Paris London", shown());
             DataTable options = Op(main).GetOptions(poll);
             Assert.Equal(3, options.Rows.Count);
             Assert.Equal("Rome yes", options.Rows[1]["title"] + " " + options.Rows[1]["is_correct"]);
