@@ -232,6 +232,24 @@ namespace QandAi.Tests
         }
 
         /// <summary>
+        /// A game with every field that the game dialog requires.
+        /// </summary>
+        protected static Operations.Game NewGame(string title)
+        {
+            Operations.Game game = new Operations.Game();
+            game.title = title;
+            game.allow_names = "yes";
+            game.time_limit = "10";
+            game.points_limit = "100";
+            game.start_msg = "Start";
+            game.pause_msg = "Pause";
+            game.win_msg = "Win";
+            game.finish_msg = "Finish";
+            game.question_points = "5";
+            return game;
+        }
+
+        /// <summary>
         /// The texts of a games or questions table, row by row, without its header.
         /// </summary>
         protected static List<string> Rows(Panel panel)
@@ -260,18 +278,37 @@ namespace QandAi.Tests
     /// </summary>
     public abstract class OnlineTestBase : TestBase
     {
+        protected static MySqlConnection Connect()
+        {
+            MySqlConnection connection = new MySqlConnection(ConfigurationManager.ConnectionStrings["quiz_db"].ConnectionString);
+            connection.Open();
+            return connection;
+        }
+
         protected static string NewUser(string password)
         {
             string name = "u" + Guid.NewGuid().ToString("N").Substring(0, 12);
-            using (MySqlConnection connection = new MySqlConnection(ConfigurationManager.ConnectionStrings["quiz_db"].ConnectionString))
+            using (MySqlConnection connection = Connect())
             {
-                connection.Open();
                 MySqlCommand command = new MySqlCommand("INSERT INTO users (user_name, password) VALUES (@user_name, MD5(@password))", connection);
                 command.Parameters.AddWithValue("@user_name", name);
                 command.Parameters.AddWithValue("@password", password);
                 command.ExecuteNonQuery();
             }
             return name;
+        }
+
+        /// <summary>
+        /// Counts the rows that a query with one parameter, @id, finds.
+        /// </summary>
+        protected static int Count(string query, object id)
+        {
+            using (MySqlConnection connection = Connect())
+            {
+                MySqlCommand command = new MySqlCommand(query, connection);
+                command.Parameters.AddWithValue("@id", id);
+                return Convert.ToInt32(command.ExecuteScalar());
+            }
         }
     }
 }

@@ -24,21 +24,6 @@ namespace QandAi.Tests
             return main;
         }
 
-        private static Operations.Game NewGame(string title)
-        {
-            Operations.Game game = new Operations.Game();
-            game.title = title;
-            game.allow_names = "yes";
-            game.time_limit = "10";
-            game.points_limit = "100";
-            game.start_msg = "Start";
-            game.pause_msg = "Pause";
-            game.win_msg = "Win";
-            game.finish_msg = "Finish";
-            game.question_points = "5";
-            return game;
-        }
-
         [Fact]
         public void Start_ShowsLoginOverTheWindow_WhichWaitsForBothFields()
         {

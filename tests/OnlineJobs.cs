@@ -1,9 +1,7 @@
 using System;
-using System.Configuration;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
-using MySql.Data.MySqlClient;
 using QandAi.Operations;
 using Xunit;
 
@@ -37,17 +35,6 @@ namespace QandAi.Tests
         private static DbOperations Op(frmMain main)
         {
             return Get<DbOperations>(main, "op");
-        }
-
-        private static int Count(string query, object id)
-        {
-            using (MySqlConnection connection = new MySqlConnection(ConfigurationManager.ConnectionStrings["quiz_db"].ConnectionString))
-            {
-                connection.Open();
-                MySqlCommand command = new MySqlCommand(query, connection);
-                command.Parameters.AddWithValue("@id", id);
-                return Convert.ToInt32(command.ExecuteScalar());
-            }
         }
 
         [Fact]
@@ -124,13 +111,10 @@ namespace QandAi.Tests
         public void Upload_SendsTheOfflineGamesAtLogin_AndRemovesTheFile()
         {
             XmlOperations xop = new XmlOperations();
-            Operations.Game game = new Operations.Game();
-            game.title = "Offline round";
+            Operations.Game game = NewGame("Offline round");
             game.allow_names = "no";
             game.time_limit = "15";
             game.points_limit = "50";
-            game.start_msg = game.pause_msg = game.win_msg = game.finish_msg = "Message";
-            game.question_points = "5";
             xop.AddGameOffline(game);
             Operations.Question question = new Operations.Question();
             question.title = "Capital of France";
@@ -198,11 +182,7 @@ namespace QandAi.Tests
             Assert.True(op.LoadGames() && op.LoadQuestions() && op.LoadOptions());
             Assert.Equal(0, op.GetQuestions("1").Rows.Count);
 
-            Operations.Game game = new Operations.Game();
-            game.title = "Round";
-            game.allow_names = "yes";
-            game.time_limit = game.points_limit = game.question_points = "5";
-            game.start_msg = game.pause_msg = game.win_msg = game.finish_msg = "Message";
+            Operations.Game game = NewGame("Round");
             game.created_by = op.GetUser().Rows[0]["user_id"].ToString();
             Assert.True(op.AddGame(game));
             game.game_id = op.ReturnValue;
