@@ -85,6 +85,7 @@ namespace QandAi
 
         protected override void OnEnabledChanged(EventArgs e)
         {
+            base.OnEnabledChanged(e);
             if (this.Enabled)
             {
                 this.ForeColor = Color.SteelBlue;
