@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Configuration;
+using System.Drawing;
 using System.IO;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 using Xunit;
@@ -147,6 +149,39 @@ namespace QandAi.Tests
                 throw new ArgumentException("No button " + button + " on " + form.Text);
             }
             found.PerformClick();
+        }
+
+        [DllImport("libX11.so.6")]
+        private static extern IntPtr XOpenDisplay(string name);
+
+        [DllImport("libX11.so.6")]
+        private static extern int XCloseDisplay(IntPtr display);
+
+        [DllImport("libXtst.so.6")]
+        private static extern int XTestFakeMotionEvent(IntPtr display, int screen, int x, int y, UIntPtr delay);
+
+        [DllImport("libXtst.so.6")]
+        private static extern int XTestFakeButtonEvent(IntPtr display, uint button, bool press, UIntPtr delay);
+
+        /// <summary>
+        /// Clicks the middle of a control with the X server's mouse, as a user does, and lets the
+        /// window system deliver the click before it returns.
+        /// </summary>
+        protected void MouseClick(Control control)
+        {
+            timer.Stop();
+            Point middle = control.PointToScreen(new Point(control.Width / 2, control.Height / 2));
+            IntPtr display = XOpenDisplay(null);
+            XTestFakeMotionEvent(display, -1, middle.X, middle.Y, UIntPtr.Zero);
+            XTestFakeButtonEvent(display, 1, true, UIntPtr.Zero);
+            XTestFakeButtonEvent(display, 1, false, UIntPtr.Zero);
+            XCloseDisplay(display);
+            for (int i = 0; i < 30; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+            timer.Start();
         }
 
         private static Button Find(Control parent, string button)

@@ -29,14 +29,21 @@ namespace QandAi.Tests
         {
             frmMain main = new frmMain();
             bool[] enabled = new bool[3];
+            DialogResult[] clicked = new DialogResult[3];
             When("Login", form =>
             {
                 Login.frmLogin login = (Login.frmLogin)form;
                 enabled[0] = Get<Button>(login, "btnLogin").Enabled;
+                MouseClick(Get<Button>(login, "btnLogin"));
+                clicked[0] = login.DialogResult;
                 login.txtUserName.Text = "alice";
                 enabled[1] = Get<Button>(login, "btnLogin").Enabled;
+                MouseClick(Get<Button>(login, "btnLogin"));
+                clicked[1] = login.DialogResult;
                 login.txtPassword.Text = "secret";
                 enabled[2] = Get<Button>(login, "btnLogin").Enabled;
+                MouseClick(Get<Button>(login, "btnLogin"));
+                clicked[2] = login.DialogResult;
                 Press(login, "Cancel");
             });
             When("QandAi-II", form => form.Close());
@@ -45,6 +52,7 @@ namespace QandAi.Tests
 
             AssertAllDialogsSeen();
             Assert.Equal(new[] { false, false, true }, enabled);
+            Assert.Equal(new[] { DialogResult.None, DialogResult.None, DialogResult.OK }, clicked);
             Assert.Empty(Rows(Offline().Controls.Find("pnl_gme", true)[0] as Panel));
         }
 
