@@ -33,17 +33,19 @@ namespace QandAi.Tests
             When("Login", form =>
             {
                 Login.frmLogin login = (Login.frmLogin)form;
-                enabled[0] = Get<Button>(login, "btnLogin").Enabled;
-                MouseClick(Get<Button>(login, "btnLogin"));
+                Button button = Get<Button>(login, "btnLogin");
+                enabled[0] = button.Enabled;
+                MouseClick(button);
                 clicked[0] = login.DialogResult;
                 login.txtUserName.Text = "alice";
-                enabled[1] = Get<Button>(login, "btnLogin").Enabled;
-                MouseClick(Get<Button>(login, "btnLogin"));
+                enabled[1] = button.Enabled;
+                MouseClick(button);
                 clicked[1] = login.DialogResult;
                 login.txtPassword.Text = "secret";
-                enabled[2] = Get<Button>(login, "btnLogin").Enabled;
-                MouseClick(Get<Button>(login, "btnLogin"));
+                enabled[2] = button.Enabled;
+                MouseClick(button);
                 clicked[2] = login.DialogResult;
+                // Cancel before the dialog closes, so that the click that was taken logs in no one.
                 Press(login, "Cancel");
             });
             When("QandAi-II", form => form.Close());
