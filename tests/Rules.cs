@@ -30,7 +30,9 @@ namespace QandAi.Tests
 
         [Theory]
         [InlineData("", "100", "5", "Start", "yes", "The Time Limit field cannot be empty")]
+        [InlineData("99999999999", "100", "5", "Start", "yes", "The Time Limit field must contain a number greater than 0.")]
         [InlineData("10", "0", "5", "Start", "yes", "The Points Limit field must contain a number greater than 0.")]
+        [InlineData("10", "99999999999", "5", "Start", "yes", "The Points Limit field must contain a number greater than 0.")]
         [InlineData("10", "100", "five", "Start", "yes", "The Points Per Question field must contain a number.")]
         [InlineData("10", "100", "0", "Start", "yes", "")]
         [InlineData("10", "100", "5", "  ", "yes", "The Start Message field cannot be empty")]
@@ -70,6 +72,7 @@ namespace QandAi.Tests
         public void QuestionDialog_ChecksPointsAndTheAnswer()
         {
             Assert.Equal("The Points field must contain a number greater than 0.", Validate(QuestionForm("Q1A", "0", "0")));
+            Assert.Equal("The Points field must contain a number greater than 0.", Validate(QuestionForm("Q1A", "99999999999", "0")));
             Assert.Equal("The Negative Points field must contain a number", Validate(QuestionForm("Q1A", "5", "-1")));
             Assert.Equal("The Answer field cannot be empty", Validate(QuestionForm("Q1A", "5", "0")));
         }

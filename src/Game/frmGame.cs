@@ -160,7 +160,7 @@ namespace QandAi.Game
             {
                 // The checks form one else-if chain, so only the first failing field is reported,
                 // in the on-screen order of the fields. Each empty check comes before its numeric
-                // check, so Convert.ToInt32 only ever sees a non-empty run of digits.
+                // check, so int.TryParse only ever sees a non-empty run of digits.
                 strerror = @"The Title field cannot be empty";
             }
             else if (!alpha_num.IsMatch(txt_title.Text))
@@ -173,10 +173,10 @@ namespace QandAi.Game
             {
                 strerror = @"The Time Limit field cannot be empty";
             }
-            else if (!num.IsMatch(txt_timelimit.Text) || Convert.ToInt32(txt_timelimit.Text) == 0)
+            else if (!num.IsMatch(txt_timelimit.Text) || !int.TryParse(txt_timelimit.Text, out int time_limit) || time_limit == 0)
             {
-                // Zero is rejected here. Because the pattern forbids a minus sign, any value that
-                // passes is at least 1.
+                // Zero is rejected here, and so is a run of digits beyond the int range. Because
+                // the pattern forbids a minus sign, any value that passes is at least 1.
                 strerror = @"The Time Limit field must contain a number greater than 0.";
             }
 
@@ -185,7 +185,7 @@ namespace QandAi.Game
             {
                 strerror = @"The Points Limit field cannot be empty";
             }
-            else if (!num.IsMatch(txt_pointslimit.Text) || Convert.ToInt32(txt_pointslimit.Text) == 0)
+            else if (!num.IsMatch(txt_pointslimit.Text) || !int.TryParse(txt_pointslimit.Text, out int points_limit) || points_limit == 0)
             {
                 // Same rule as the time limit: digits only, and the value must be at least 1.
                 strerror = @"The Points Limit field must contain a number greater than 0.";

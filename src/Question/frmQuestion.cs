@@ -135,7 +135,7 @@ namespace QandAi.Question
             strerror = "";
             // The pattern allows only ASCII digits and also matches the empty string, so the
             // emptiness checks before it are needed. A run of digits beyond int range, such as
-            // "99999999999", passes the regex but makes Convert.ToInt32 throw.
+            // "99999999999", passes the regex but fails int.TryParse.
             Regex regxnum = new Regex(@"^[0-9]*$");
 
             if (txt_title.Text.Trim().Length == 0)
@@ -148,7 +148,7 @@ namespace QandAi.Question
                 strerror = "The Points field cannot be empty";
             }
 
-            else if (!regxnum.IsMatch(txt_points.Text) || Convert.ToInt32(txt_points.Text)==0)
+            else if (!regxnum.IsMatch(txt_points.Text) || !int.TryParse(txt_points.Text, out int points) || points==0)
             {
                 strerror = "The Points field must contain a number greater than 0.";
             }
