@@ -802,8 +802,9 @@ namespace QandAi
                         if (MessageBox.Show("Login Failed!\nUnable to authenticate user \"" + frmlogin.txtUserName.Text + "\"", "Error",
                             MessageBoxButtons.RetryCancel, MessageBoxIcon.Error) == DialogResult.Retry)
                         {
-                            // Retry calls Login again recursively. The outer call still closes its
-                            // connection once the inner one returns.
+                            // Retry calls Login again recursively, and the inner call replaces op,
+                            // so this attempt's connection is closed first.
+                            op.CloseConnection();
                             Login();
                         }
                     }
@@ -1053,7 +1054,9 @@ namespace QandAi
                                 LinkLabel qaiServerGameIdGet = new LinkLabel();
                                 qaiServerGameIdGet.Name = op.ReturnValue;
                                 // When the user chose to add a question, this happens before the
-                                // game list is refreshed.
+                                // game list is refreshed. The question add opens a connection of
+                                // its own in op, so this one is closed first.
+                                op.CloseConnection();
                                 llbl_qst_add_LinkClicked(qaiServerGameIdGet, e);
                             }
 
@@ -1409,7 +1412,9 @@ namespace QandAi
                                 LinkLabel nllblSender = new LinkLabel();
                                 nllblSender.Name = ((LinkLabel)sender).Name;
                                 // Save-and-add-another reopens this handler for the same game
-                                // before the list is refreshed, so chained adds nest.
+                                // before the list is refreshed, so chained adds nest. The nested
+                                // add opens a connection of its own, so this one is closed first.
+                                op.CloseConnection();
                                 llbl_qst_add_LinkClicked(nllblSender, e);
                             }
 
@@ -1419,6 +1424,7 @@ namespace QandAi
                         {
                             MessageBox.Show("Unable to add new question", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
+                        op.CloseConnection();
                     }
                     else
                     {
@@ -1585,6 +1591,7 @@ namespace QandAi
                         {
                             MessageBox.Show("Unable to edit new question", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
+                        op.CloseConnection();
                     }
                     else
                     {
@@ -1676,6 +1683,9 @@ namespace QandAi
                         op.DeleteQuestion(dr["question_id"].ToString());
                         DisplayQuestions(dr["game_id"].ToString());
                     }
+
+                    // Closed whether the user confirmed or cancelled.
+                    op.CloseConnection();
                 }
                 else
                 {
