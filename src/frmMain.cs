@@ -302,6 +302,15 @@ namespace QandAi
             }
             catch (Exception)
             {
+                // Login keeps the offline file after false, so the games that were uploaded before
+                // the error leave it, and the next upload does not send them again.
+                foreach (Operations.Game game in games)
+                {
+                    if (success.Contains("Game (" + game.game_id + ") uploaded successfully.\n"))
+                    {
+                        xop.DeleteGameOffline(game.game_id);
+                    }
+                }
                 return false;
             }
         }
