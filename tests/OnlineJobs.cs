@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
+using MySql.Data.MySqlClient;
 using QandAi.Operations;
 using Xunit;
 
@@ -216,6 +217,7 @@ namespace QandAi.Tests
             Assert.Equal(0, Count("SELECT COUNT(*) FROM questions WHERE game_id = @id", game.game_id));
             Assert.Equal(0, Count("SELECT COUNT(*) FROM question_options WHERE question_id = @id", question.question_id));
             Assert.False(op.DeleteGame(game.game_id));
+            Assert.Throws<MySqlException>(() => op.GetDataTable("SELECT * FROM no_such_table"));
             op.CloseConnection();
         }
     }

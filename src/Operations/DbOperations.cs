@@ -545,6 +545,7 @@ namespace QandAi.Operations
             catch (Exception ex)
             {
                 objDataSet = null;
+                throw;
             }
             return objDataSet.Tables[0];
         }
