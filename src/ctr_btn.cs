@@ -27,7 +27,7 @@ namespace QandAi
             this.FlatAppearance.BorderSize = 1;
             this.FlatAppearance.BorderColor = Color.Black;
 
-            timer = new Timer();
+            timer = new Timer(components);
             timer.Interval = 50;
             timer.Tick += new EventHandler(timer_Tick);
         }
@@ -67,11 +67,13 @@ namespace QandAi
 
         protected override void OnMouseEnter(EventArgs e)
         {
+            base.OnMouseEnter(e);
             timer.Start();
         }
 
         protected override void OnMouseLeave(EventArgs e)
         {
+            base.OnMouseLeave(e);
             timer.Stop();
             lightsteelblue_r = Color.LightSteelBlue.R;
             lightsteelblue_g = Color.LightSteelBlue.G;

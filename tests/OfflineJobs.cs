@@ -30,10 +30,13 @@ namespace QandAi.Tests
             frmMain main = new frmMain();
             bool[] enabled = new bool[3];
             DialogResult[] clicked = new DialogResult[3];
+            string hovered = "";
             When("Login", form =>
             {
                 Login.frmLogin login = (Login.frmLogin)form;
                 Button button = Get<Button>(login, "btnLogin");
+                button.MouseEnter += delegate { hovered += "enter "; };
+                button.MouseLeave += delegate { hovered += "leave "; };
                 enabled[0] = button.Enabled;
                 MouseClick(button);
                 clicked[0] = login.DialogResult;
@@ -45,6 +48,8 @@ namespace QandAi.Tests
                 enabled[2] = button.Enabled;
                 MouseClick(button);
                 clicked[2] = login.DialogResult;
+                MouseClick(login.txtUserName);
+                MouseClick(button);
                 // Cancel before the dialog closes, so that the click that was taken logs in no one.
                 Press(login, "Cancel");
             });
@@ -55,6 +60,7 @@ namespace QandAi.Tests
             AssertAllDialogsSeen();
             Assert.Equal(new[] { false, false, true }, enabled);
             Assert.Equal(new[] { DialogResult.None, DialogResult.None, DialogResult.OK }, clicked);
+            Assert.Equal("leave enter ", hovered);
             Assert.Empty(Rows(Offline().Controls.Find("pnl_gme", true)[0] as Panel));
         }
 
