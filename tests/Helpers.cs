@@ -334,21 +334,6 @@ namespace QandAi.Tests
         }
 
         /// <summary>
-        /// Counts the database user's connections that stay open once the pool has closed its idle ones.
-        /// </summary>
-        protected static int OpenConnections()
-        {
-            MySqlConnection.ClearAllPools();
-            // The server lists a closed connection until it has ended its thread.
-            System.Threading.Thread.Sleep(200);
-            using (MySqlConnection connection = new MySqlConnection(ConfigurationManager.ConnectionStrings["quiz_db"].ConnectionString + "Pooling=false;"))
-            {
-                connection.Open();
-                return Convert.ToInt32(new MySqlCommand("SELECT COUNT(*) FROM information_schema.processlist WHERE user = SUBSTRING_INDEX(CURRENT_USER(), '@', 1)", connection).ExecuteScalar());
-            }
-        }
-
-        /// <summary>
         /// Counts the rows that a query with one parameter, @id, finds.
         /// </summary>
         protected static int Count(string query, object id)

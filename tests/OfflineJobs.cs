@@ -48,6 +48,7 @@ namespace QandAi.Tests
                 enabled[2] = button.Enabled;
                 MouseClick(button);
                 clicked[2] = login.DialogResult;
+                // Leaves the button for the user name field, and comes back.
                 MouseClick(login.txtUserName);
                 MouseClick(button);
                 // Cancel before the dialog closes, so that the click that was taken logs in no one.

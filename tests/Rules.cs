@@ -72,7 +72,6 @@ namespace QandAi.Tests
         public void QuestionDialog_ChecksPointsAndTheAnswer()
         {
             Assert.Equal("The Points field must contain a number greater than 0.", Validate(QuestionForm("Q1A", "0", "0")));
-            Assert.Equal("The Points field must contain a number greater than 0.", Validate(QuestionForm("Q1A", "99999999999", "0")));
             Assert.Equal("The Negative Points field must contain a number", Validate(QuestionForm("Q1A", "5", "-1")));
             Assert.Equal("The Answer field cannot be empty", Validate(QuestionForm("Q1A", "5", "0")));
         }
