@@ -343,7 +343,11 @@ namespace QandAi.Question
         /// </summary>
         private void cmb_type_SelectedIndexChanged(object sender, EventArgs e)
         {
-            //clear options from the layout panel
+            //clear options from the layout panel, disposing each one, since none is used again
+            while (tblLayoutPanel_opt.Controls.Count > 0)
+            {
+                tblLayoutPanel_opt.Controls[0].Dispose();
+            }
             tblLayoutPanel_opt.Controls.Clear();
 
             if (cmb_type.SelectedItem == cmb_type.Items[0])
