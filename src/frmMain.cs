@@ -1063,9 +1063,7 @@ namespace QandAi
                                 LinkLabel qaiServerGameIdGet = new LinkLabel();
                                 qaiServerGameIdGet.Name = op.ReturnValue;
                                 // When the user chose to add a question, this happens before the
-                                // game list is refreshed. The question add opens a connection of
-                                // its own in op, so this one is closed first.
-                                op.CloseConnection();
+                                // game list is refreshed.
                                 llbl_qst_add_LinkClicked(qaiServerGameIdGet, e);
                             }
 
@@ -1421,9 +1419,7 @@ namespace QandAi
                                 LinkLabel nllblSender = new LinkLabel();
                                 nllblSender.Name = ((LinkLabel)sender).Name;
                                 // Save-and-add-another reopens this handler for the same game
-                                // before the list is refreshed, so chained adds nest. The nested
-                                // add opens a connection of its own, so this one is closed first.
-                                op.CloseConnection();
+                                // before the list is refreshed, so chained adds nest.
                                 llbl_qst_add_LinkClicked(nllblSender, e);
                             }
 

@@ -477,6 +477,12 @@ namespace QandAi.Operations
         public bool OpenConnection()
         {
             string str_cnn = System.Configuration.ConfigurationManager.ConnectionStrings["quiz_db"].ConnectionString;
+            // A nested action, such as a chained question add, opens again while its caller's
+            // connection is still open, so that one is closed before it is replaced.
+            if (objSqlConnection != null)
+            {
+                CloseConnection();
+            }
             objSqlConnection = new MySqlConnection(str_cnn);
             try
             {
