@@ -1060,11 +1060,11 @@ namespace QandAi
                             {
                                 // A temporary LinkLabel carries the new game id in Name, because
                                 // the question add handler reads the id from sender.Name.
-                                LinkLabel qaiServerGameIdGet = new LinkLabel();
-                                qaiServerGameIdGet.Name = op.ReturnValue;
+                                LinkLabel nllblSender = new LinkLabel();
+                                nllblSender.Name = op.ReturnValue;
                                 // When the user chose to add a question, this happens before the
                                 // game list is refreshed.
-                                llbl_qst_add_LinkClicked(qaiServerGameIdGet, e);
+                                llbl_qst_add_LinkClicked(nllblSender, e);
                             }
 
                             DisplayGames();
@@ -1116,11 +1116,11 @@ namespace QandAi
                     {
                         if (frmgame.IsAddQuestion)
                         {
-                            LinkLabel qaiServerGameIdGet = new LinkLabel();
+                            LinkLabel nllblSender = new LinkLabel();
                             // After a successful offline add, xop.ReturnValue holds the new local
                             // game id.
-                            qaiServerGameIdGet.Name = xop.ReturnValue;
-                            llbl_qst_add_LinkClicked(qaiServerGameIdGet, e);
+                            nllblSender.Name = xop.ReturnValue;
+                            llbl_qst_add_LinkClicked(nllblSender, e);
                         }
 
                         DisplayGamesOffline();
