@@ -207,7 +207,7 @@ namespace QandAi
                     // op.ReturnValue reads it back after the call. A value of 0 or less means the
                     // insert failed.
                     op.AddOutParameter("param_new_game_id", 0);
-                    op.GetDataTable_("sp_qandai_game_add");
+                    op.ExecuteStoredProcedure("sp_qandai_game_add");
 
                     if (Convert.ToInt32(op.ReturnValue) > 0)
                     {
@@ -237,7 +237,7 @@ namespace QandAi
                             op.AddParameter("param_sort_order", question.sort_order);
                             op.AddParameter("param_created_by", question.created_by);
                             op.AddOutParameter("param_new_question_id", 0);
-                            op.GetDataTable_("sp_qandai_question_add");
+                            op.ExecuteStoredProcedure("sp_qandai_question_add");
 
                             // If the question insert fails, its options are skipped, because there
                             // is no server question id to attach them to.
@@ -263,7 +263,7 @@ namespace QandAi
                                     op.AddParameter("param_question_id", option.question_id);
                                     op.AddParameter("param_is_correct", option.is_correct);
                                     op.AddOutParameter("param_is_success", 0);
-                                    op.GetDataTable_("sp_qandai_option_add");
+                                    op.ExecuteStoredProcedure("sp_qandai_option_add");
 
                                     // A failed option is only recorded in the report. The loop
                                     // continues with the next option.

@@ -300,7 +300,7 @@ namespace QandAi.Operations
                 this.AddParameter("param_question_points", game.question_points);
                 this.AddParameter("param_created_by", game.created_by);
                 this.AddOutParameter("param_new_game_id", 0);
-                GetDataTable_("sp_qandai_game_add");
+                ExecuteStoredProcedure("sp_qandai_game_add");
                 if (Convert.ToInt32(this.ReturnValue) > 0)
                 {
                     LoadGames();
@@ -329,7 +329,7 @@ namespace QandAi.Operations
                 this.AddParameter("param_finish_msg", game.finish_msg);
                 this.AddParameter("param_question_points", game.question_points);
                 this.AddOutParameter("param_is_success", 0);
-                GetDataTable_("sp_qandai_game_edit");
+                ExecuteStoredProcedure("sp_qandai_game_edit");
                 if (Convert.ToInt32(this.ReturnValue) > 0)
                 {
                     LoadGames();
@@ -349,7 +349,7 @@ namespace QandAi.Operations
             {
                 this.AddParameter("param_game_id", gme_id);
                 this.AddOutParameter("param_is_success", 0);
-                GetDataTable_("sp_qandai_game_delete");
+                ExecuteStoredProcedure("sp_qandai_game_delete");
                 if (Convert.ToInt32(this.ReturnValue) > 0)
                 {
                     LoadGames();
@@ -377,7 +377,7 @@ namespace QandAi.Operations
                 this.AddParameter("param_sort_order", question.sort_order);
                 this.AddParameter("param_created_by", question.created_by);
                 this.AddOutParameter("param_new_question_id", 0);
-                GetDataTable_("sp_qandai_question_add");
+                ExecuteStoredProcedure("sp_qandai_question_add");
                 if (Convert.ToInt32(this.ReturnValue) > 0)
                 {
                     return true;
@@ -400,7 +400,7 @@ namespace QandAi.Operations
                 this.AddParameter("param_points", question.points);
                 this.AddParameter("param_type", question.type);
                 this.AddOutParameter("param_is_success", 0);
-                GetDataTable_("sp_qandai_question_edit");
+                ExecuteStoredProcedure("sp_qandai_question_edit");
                 if (Convert.ToInt32(this.ReturnValue) > 0)
                 {
                     return true;
@@ -419,7 +419,7 @@ namespace QandAi.Operations
             {
                 this.AddParameter("param_question_id", qst_id);
                 this.AddOutParameter("param_is_success", 0);
-                GetDataTable_("sp_qandai_question_delete");
+                ExecuteStoredProcedure("sp_qandai_question_delete");
                 if (Convert.ToInt32(this.ReturnValue) > 0)
                 {
                     LoadQuestions();
@@ -442,7 +442,7 @@ namespace QandAi.Operations
                 this.AddParameter("param_question_id", option.question_id);
                 this.AddParameter("param_is_correct", option.is_correct);
                 this.AddOutParameter("param_is_success", 0);
-                GetDataTable_("sp_qandai_option_add");
+                ExecuteStoredProcedure("sp_qandai_option_add");
                 if (Convert.ToInt32(this.ReturnValue) > 0)
                 {
                     return true;
@@ -461,7 +461,7 @@ namespace QandAi.Operations
             {
                 this.AddParameter("param_question_id", question.question_id);
                 this.AddOutParameter("param_is_success", 0);
-                GetDataTable_("sp_qandai_option_deleteall");
+                ExecuteStoredProcedure("sp_qandai_option_deleteall");
                 if (Convert.ToInt32(this.ReturnValue) > 0)
                 {
                     return true;
@@ -556,14 +556,13 @@ namespace QandAi.Operations
             return objDataSet.Tables[0];
         }
 
-        public void GetDataTable_(string stored_procedure_name)
+        public void ExecuteStoredProcedure(string stored_procedure_name)
         {
             objDataSet = new DataSet();
             objSqlDataAdapter = new MySqlDataAdapter();
             objSqlCommand = new MySqlCommand(stored_procedure_name, objSqlConnection);
             objSqlCommand.CommandType = CommandType.StoredProcedure;
             objSqlCommand.Parameters.AddRange(objSqlParametersArrayList.ToArray());
-            objSqlDataAdapter = new MySqlDataAdapter();
             objSqlDataAdapter.SelectCommand = objSqlCommand;
             try
             {
