@@ -67,7 +67,7 @@ namespace QandAi.Login
 
         private void txtPassword_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13 && btnLogin.Enabled)
+            if (e.KeyChar == (char)Keys.Enter && btnLogin.Enabled)
             {
                 this.DialogResult = DialogResult.OK;
             }
