@@ -752,7 +752,7 @@ namespace QandAi
                         // The offline file lives in the QandAi-II folder under the user's
                         // Documents folder. Its presence means there are rounds waiting to be
                         // uploaded.
-                        if (File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.Personal).ToString() + "\\QandAi-II\\GamesOffline.xml"))
+                        if (File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\QandAi-II\\GamesOffline.xml"))
                         {
                             if (MessageBox.Show("Do you want to upload previously created rounds of trivia?", "Upload", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                             {
@@ -769,7 +769,7 @@ namespace QandAi
                                     // The file is sent to the Recycle Bin rather than deleted
                                     // outright, so it can be restored if the upload report showed
                                     // errors.
-                                    FileSystem.DeleteFile(Environment.GetFolderPath(Environment.SpecialFolder.Personal).ToString() + "\\QandAi-II\\GamesOffline.xml",
+                                    FileSystem.DeleteFile(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\QandAi-II\\GamesOffline.xml",
                                     UIOption.OnlyErrorDialogs,
                                     RecycleOption.SendToRecycleBin);
 
@@ -1574,13 +1574,9 @@ namespace QandAi
                             // delete succeeds.
                             if (op.DeleteOptions(question))
                             {
-                                // Kept for the new options so each one stays attached to the
-                                // edited question.
-                                string question_id = question.question_id;
-
                                 foreach (Option option in options)
                                 {
-                                    option.question_id = question_id;
+                                    option.question_id = question.question_id;
                                     op.AddOption(option);
                                 }
 

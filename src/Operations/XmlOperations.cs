@@ -45,12 +45,12 @@ namespace QandAi.Operations
     }
 
     //  Variables Fpr Global File Operations
-    private String _dirpath = Environment.GetFolderPath(Environment.SpecialFolder.Personal).ToString() + @"\QandAi-II";
+    private String _dirpath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\QandAi-II";
     /// <summary>
     /// The file lives inside _dirpath, so Initialize must create the directory before it can create
     /// this file.
     /// </summary>
-    private String _filpath  = Environment.GetFolderPath(Environment.SpecialFolder.Personal).ToString() + @"\QandAi-II\GamesOffline.xml" ;
+    private String _filpath  = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\QandAi-II\GamesOffline.xml" ;
 
     //  Load The Class
     public XmlOperations()
@@ -182,7 +182,7 @@ namespace QandAi.Operations
         question_points.InnerText = game_.question_points;
         // Stored as a plain yyyy-MM-dd string of the local date, for example 2024-03-05. The time
         // of day is dropped.
-        created_at.InnerText = Convert.ToDateTime(DateTime.Now.ToString()).ToString("yyyy-MM-dd");
+        created_at.InnerText = DateTime.Now.ToString("yyyy-MM-dd");
 
         // game_id must stay the first child. Every lookup and every id calculation reads
         // ChildNodes[0].
@@ -264,7 +264,7 @@ namespace QandAi.Operations
                 points.InnerText = question_.points;
                 type.InnerText = question_.type;
                 sort_order.InnerText = question_.sort_order;
-                created_at.InnerText = Convert.ToDateTime(DateTime.Now.ToString()).ToString("yyyy-MM-dd");
+                created_at.InnerText = DateTime.Now.ToString("yyyy-MM-dd");
 
                 // question_id must stay the first child, because lookups and option numbering read
                 // ChildNodes[0].
