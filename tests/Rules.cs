@@ -13,15 +13,11 @@ namespace QandAi.Tests
         private static string ValidateGame(string time_limit, string points_limit, string question_points, string start_msg, string allow_names)
         {
             Game.frmGame form = new Game.frmGame();
-            Operations.Game game = new Operations.Game();
-            game.title = "Round 1";
+            Operations.Game game = NewGame("Round 1");
             game.time_limit = time_limit;
             game.points_limit = points_limit;
             game.question_points = question_points;
             game.start_msg = start_msg;
-            game.pause_msg = "Pause";
-            game.win_msg = "Win";
-            game.finish_msg = "Finish";
             game.allow_names = allow_names;
             form.game = game;
             Call(form, "Initialize");
